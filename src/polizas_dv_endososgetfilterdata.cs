@@ -667,4 +667,252 @@ namespace GeneXus.Programs {
       private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue AV47GridStateFilterValue ;
    }
 
+   public class polizas_dv_endososgetfilterdata__sc3 : DataStoreHelperBase, IDataStoreHelper
+   {
+      protected Object[] conditional_P006X2( IGxContext context ,
+                                             short AV85Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero ,
+                                             short AV86Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to ,
+                                             string AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel ,
+                                             string AV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre ,
+                                             DateTime AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision ,
+                                             DateTime AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to ,
+                                             decimal AV91Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto ,
+                                             decimal AV92Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to ,
+                                             string AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel ,
+                                             string AV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio )
+      {
+         string scmdbuf;
+         short[] GXv_int1 = new short[14];
+         scmdbuf = "SELECT [PCTable_PolizaSesionId], [PCTable_PolizaaPolizaNumero], [PCTable_PolizaTipoEndosoNombre], [PCTable_PolizaPlanPagoDocumentadoFolio], [PCTable_PolizaPolizaEndosoMonto], [PCTable_PolizaPolizaEndosoFechaEmision], [PCTable_PolizaaPolizaEndosoNumero], [PCTable_PolizaSecuencia] FROM [PCTable_Poliza]";
+         scmdbuf += whereP006X(GXv_int1, AV85Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero, AV86Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to, AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel, AV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre, AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision, AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to, AV91Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto, AV92Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to, AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel, AV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio);
+         scmdbuf += " ORDER BY [PCTable_PolizaSesionId], [PCTable_PolizaaPolizaNumero], [PCTable_PolizaTipoEndosoNombre]";
+         return new Object[] {scmdbuf, GXv_int1} ;
+      }
+
+      protected Object[] conditional_P006X3( IGxContext context ,
+                                             short AV85Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero ,
+                                             short AV86Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to ,
+                                             string AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel ,
+                                             string AV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre ,
+                                             DateTime AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision ,
+                                             DateTime AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to ,
+                                             decimal AV91Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto ,
+                                             decimal AV92Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to ,
+                                             string AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel ,
+                                             string AV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio )
+      {
+         string scmdbuf;
+         short[] GXv_int1 = new short[14];
+         scmdbuf = "SELECT [PCTable_PolizaSesionId], [PCTable_PolizaaPolizaNumero], [PCTable_PolizaPlanPagoDocumentadoFolio], [PCTable_PolizaPolizaEndosoMonto], [PCTable_PolizaPolizaEndosoFechaEmision], [PCTable_PolizaTipoEndosoNombre], [PCTable_PolizaaPolizaEndosoNumero], [PCTable_PolizaSecuencia] FROM [PCTable_Poliza]";
+         scmdbuf += whereP006X(GXv_int1, AV85Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero, AV86Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to, AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel, AV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre, AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision, AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to, AV91Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto, AV92Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to, AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel, AV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio);
+         scmdbuf += " ORDER BY [PCTable_PolizaSesionId], [PCTable_PolizaaPolizaNumero], [PCTable_PolizaPlanPagoDocumentadoFolio]";
+         return new Object[] {scmdbuf, GXv_int1} ;
+      }
+
+      /// <summary>
+      /// The WHERE clause that both cursors share: the session id and policy number always, then one
+      /// condition for each filter that is set. GXv_int1 marks with 1 each parameter (in the order
+      /// that execute passes them) whose condition is left out. A _SEL value wins over the prefix
+      /// of the same column.
+      /// </summary>
+      private string whereP006X( short[] GXv_int1 ,
+                                 short AV85Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero ,
+                                 short AV86Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to ,
+                                 string AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel ,
+                                 string AV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre ,
+                                 DateTime AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision ,
+                                 DateTime AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to ,
+                                 decimal AV91Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto ,
+                                 decimal AV92Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to ,
+                                 string AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel ,
+                                 string AV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio )
+      {
+         System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+         AddWhere(sWhereString, "([PCTable_PolizaSesionId] = @AV83Polizas_dv_endososds_1_pctable_polizasesionid and [PCTable_PolizaaPolizaNumero] = @AV84Polizas_dv_endososds_2_pctable_polizaapolizanumero)");
+         AddWhere(sWhereString, "([PCTable_PolizaSesionId] = @AV77PCTable_PolizaSesionId)");
+         AddWhere(sWhereString, "([PCTable_PolizaaPolizaNumero] = @AV78PCTable_PolizaaPolizaNumero)");
+         if ( ! (0==AV85Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaaPolizaEndosoNumero] >= @AV85Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero)");
+         }
+         else
+         {
+            GXv_int1[4] = 1;
+         }
+         if ( ! (0==AV86Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaaPolizaEndosoNumero] <= @AV86Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to)");
+         }
+         else
+         {
+            GXv_int1[5] = 1;
+         }
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel)) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre)) ) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaTipoEndosoNombre] like @lV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre)");
+         }
+         else
+         {
+            GXv_int1[6] = 1;
+         }
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel)) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaTipoEndosoNombre] = @AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel)");
+         }
+         else
+         {
+            GXv_int1[7] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaPolizaEndosoFechaEmision] >= @AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision)");
+         }
+         else
+         {
+            GXv_int1[8] = 1;
+         }
+         if ( ! (DateTime.MinValue==AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaPolizaEndosoFechaEmision] <= @AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to)");
+         }
+         else
+         {
+            GXv_int1[9] = 1;
+         }
+         if ( ! (0==AV91Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaPolizaEndosoMonto] >= @AV91Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto)");
+         }
+         else
+         {
+            GXv_int1[10] = 1;
+         }
+         if ( ! (0==AV92Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaPolizaEndosoMonto] <= @AV92Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to)");
+         }
+         else
+         {
+            GXv_int1[11] = 1;
+         }
+         if ( String.IsNullOrEmpty(StringUtil.RTrim( AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel)) && ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio)) ) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaPlanPagoDocumentadoFolio] like @lV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio)");
+         }
+         else
+         {
+            GXv_int1[12] = 1;
+         }
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel)) )
+         {
+            AddWhere(sWhereString, "([PCTable_PolizaPlanPagoDocumentadoFolio] = @AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel)");
+         }
+         else
+         {
+            GXv_int1[13] = 1;
+         }
+         return sWhereString.ToString() ;
+      }
+
+      public override Object [] getDynamicStatement( int cursor ,
+                                                     IGxContext context ,
+                                                     Object [] dynConstraints )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                     return conditional_P006X2(context, (short)dynConstraints[0] , (short)dynConstraints[1] , (string)dynConstraints[2] , (string)dynConstraints[3] , (DateTime)dynConstraints[4] , (DateTime)dynConstraints[5] , (decimal)dynConstraints[6] , (decimal)dynConstraints[7] , (string)dynConstraints[8] , (string)dynConstraints[9] );
+               case 1 :
+                     return conditional_P006X3(context, (short)dynConstraints[0] , (short)dynConstraints[1] , (string)dynConstraints[2] , (string)dynConstraints[3] , (DateTime)dynConstraints[4] , (DateTime)dynConstraints[5] , (decimal)dynConstraints[6] , (decimal)dynConstraints[7] , (string)dynConstraints[8] , (string)dynConstraints[9] );
+         }
+         return base.getDynamicStatement(cursor, context, dynConstraints);
+      }
+
+      public string getDataStoreName( )
+      {
+         return "SC3";
+      }
+
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new ICursor[] {
+          new ForEachCursor(def[0])
+         ,new ForEachCursor(def[1])
+         };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            // Both cursors take the same parameters, in the order that execute passes them.
+            Object[] prmP006X2;
+            prmP006X2 = new Object[] {
+            new ParDef("AV83Polizas_dv_endososds_1_pctable_polizasesionid",GXType.NVarChar) ,
+            new ParDef("AV84Polizas_dv_endososds_2_pctable_polizaapolizanumero",GXType.NVarChar) ,
+            new ParDef("AV77PCTable_PolizaSesionId",GXType.NVarChar) ,
+            new ParDef("AV78PCTable_PolizaaPolizaNumero",GXType.NVarChar) ,
+            new ParDef("AV85Polizas_dv_endososds_3_tfpctable_polizaapolizaendosonumero",GXType.Int16) ,
+            new ParDef("AV86Polizas_dv_endososds_4_tfpctable_polizaapolizaendosonumero_to",GXType.Int16) ,
+            new ParDef("lV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre",GXType.NVarChar) ,
+            new ParDef("AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel",GXType.NVarChar) ,
+            new ParDef("AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision",GXType.DateTime) ,
+            new ParDef("AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to",GXType.DateTime) ,
+            new ParDef("AV91Polizas_dv_endososds_9_tfpctable_polizapolizaendosomonto",GXType.Decimal) ,
+            new ParDef("AV92Polizas_dv_endososds_10_tfpctable_polizapolizaendosomonto_to",GXType.Decimal) ,
+            new ParDef("lV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio",GXType.NVarChar) ,
+            new ParDef("AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel",GXType.NVarChar)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P006X2", "scmdbuf", prmP006X2)
+               ,new CursorDef("P006X3", "scmdbuf", prmP006X2)
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(4);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(4);
+                  ((decimal[]) buf[7])[0] = rslt.getDecimal(5);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(5);
+                  ((DateTime[]) buf[9])[0] = rslt.getGXDateTime(6);
+                  ((bool[]) buf[10])[0] = rslt.wasNull(6);
+                  ((short[]) buf[11])[0] = rslt.getShort(7);
+                  ((bool[]) buf[12])[0] = rslt.wasNull(7);
+                  ((int[]) buf[13])[0] = rslt.getInt(8);
+                  return;
+               case 1 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((bool[]) buf[2])[0] = rslt.wasNull(2);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(3);
+                  ((decimal[]) buf[5])[0] = rslt.getDecimal(4);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(4);
+                  ((DateTime[]) buf[7])[0] = rslt.getGXDateTime(5);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(5);
+                  ((string[]) buf[9])[0] = rslt.getVarchar(6);
+                  ((bool[]) buf[10])[0] = rslt.wasNull(6);
+                  ((short[]) buf[11])[0] = rslt.getShort(7);
+                  ((bool[]) buf[12])[0] = rslt.wasNull(7);
+                  ((int[]) buf[13])[0] = rslt.getInt(8);
+                  return;
+         }
+      }
+
+   }
+
 }
