@@ -198,7 +198,7 @@ namespace GeneXus.Programs {
          // name appears more than once, the last occurrence wins.
          while ( AV81GXV1 <= AV46GridState.gxTpr_Filtervalues.Count )
          {
-            AV47GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV46GridState.gxTpr_Filtervalues.Item(AV81GXV1));
+            AV47GridStateFilterValue = AV46GridState.gxTpr_Filtervalues.Item(AV81GXV1);
             if ( StringUtil.StrCmp(AV47GridStateFilterValue.gxTpr_Name, "TFPCTABLE_POLIZAAPOLIZAENDOSONUMERO") == 0 )
             {
                // Numeric text is parsed with "." as the decimal separator and then cast to short.
@@ -242,7 +242,7 @@ namespace GeneXus.Programs {
             {
                AV78PCTable_PolizaaPolizaNumero = AV47GridStateFilterValue.gxTpr_Value;
             }
-            AV81GXV1 = (int)(AV81GXV1+1);
+            AV81GXV1 = AV81GXV1+1;
          }
       }
 
@@ -327,7 +327,7 @@ namespace GeneXus.Programs {
             {
                BRK6X2 = false;
                A574PCTable_PolizaSecuencia = P006X2_A574PCTable_PolizaSecuencia[0];
-               AV43count = (long)(AV43count+1);
+               AV43count = AV43count+1;
                BRK6X2 = true;
                pr_sc3.readNext(0);
             }
@@ -341,7 +341,7 @@ namespace GeneXus.Programs {
                // The count is formatted with thousands separators and then trimmed, so 1234
                // becomes "1,234". OptionsDesc is never filled here, so its JSON output is always
                // an empty list.
-               AV41OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV43count), "Z,ZZZ,ZZZ,ZZ9")), 0);
+               AV41OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( AV43count, "Z,ZZZ,ZZZ,ZZ9")), 0);
             }
             // The limit is checked after every group, including a blank one that added nothing, so
             // at most 50 options are returned. Leaving with break still reaches the close of
@@ -437,7 +437,7 @@ namespace GeneXus.Programs {
             {
                BRK6X4 = false;
                A574PCTable_PolizaSecuencia = P006X3_A574PCTable_PolizaSecuencia[0];
-               AV43count = (long)(AV43count+1);
+               AV43count = AV43count+1;
                BRK6X4 = true;
                pr_sc3.readNext(1);
             }
@@ -447,7 +447,7 @@ namespace GeneXus.Programs {
             {
                AV35Option = A597PCTable_PolizaPlanPagoDocumentadoFolio;
                AV36Options.Add(AV35Option, 0);
-               AV41OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV43count), "Z,ZZZ,ZZZ,ZZ9")), 0);
+               AV41OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( AV43count, "Z,ZZZ,ZZZ,ZZ9")), 0);
             }
             // Same 50 option limit as the endorsement type list. Leaving with break still reaches
             // the close of cursor 1.
@@ -501,8 +501,8 @@ namespace GeneXus.Programs {
          AV47GridStateFilterValue = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue(context);
          AV69TFPCTable_PolizaTipoEndosoNombre = "";
          AV70TFPCTable_PolizaTipoEndosoNombre_Sel = "";
-         AV71TFPCTable_PolizaPolizaEndosoFechaEmision = (DateTime)(DateTime.MinValue);
-         AV72TFPCTable_PolizaPolizaEndosoFechaEmision_To = (DateTime)(DateTime.MinValue);
+         AV71TFPCTable_PolizaPolizaEndosoFechaEmision = DateTime.MinValue;
+         AV72TFPCTable_PolizaPolizaEndosoFechaEmision_To = DateTime.MinValue;
          AV75TFPCTable_PolizaPlanPagoDocumentadoFolio = "";
          AV76TFPCTable_PolizaPlanPagoDocumentadoFolio_Sel = "";
          AV77PCTable_PolizaSesionId = "";
@@ -511,15 +511,15 @@ namespace GeneXus.Programs {
          AV84Polizas_dv_endososds_2_pctable_polizaapolizanumero = "";
          AV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre = "";
          AV88Polizas_dv_endososds_6_tfpctable_polizatipoendosonombre_sel = "";
-         AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision = (DateTime)(DateTime.MinValue);
-         AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to = (DateTime)(DateTime.MinValue);
+         AV89Polizas_dv_endososds_7_tfpctable_polizapolizaendosofechaemision = DateTime.MinValue;
+         AV90Polizas_dv_endososds_8_tfpctable_polizapolizaendosofechaemision_to = DateTime.MinValue;
          AV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio = "";
          AV94Polizas_dv_endososds_12_tfpctable_polizaplanpagodocumentadofolio_sel = "";
          scmdbuf = "";
          lV87Polizas_dv_endososds_5_tfpctable_polizatipoendosonombre = "";
          lV93Polizas_dv_endososds_11_tfpctable_polizaplanpagodocumentadofolio = "";
          A578PCTable_PolizaTipoEndosoNombre = "";
-         A579PCTable_PolizaPolizaEndosoFechaEmision = (DateTime)(DateTime.MinValue);
+         A579PCTable_PolizaPolizaEndosoFechaEmision = DateTime.MinValue;
          A597PCTable_PolizaPlanPagoDocumentadoFolio = "";
          A573PCTable_PolizaSesionId = "";
          A575PCTable_PolizaaPolizaNumero = "";
